@@ -571,6 +571,11 @@ namespace MessageCenter
                     {
                         process.StartInfo.Verb = "edit";
                     }
+                    // Mono cannot shell-open a document: on Unix the desktop's opener takes the path.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        process.StartInfo = new ProcessStartInfo("xdg-open", "\"" + localPath + "\"") { UseShellExecute = false };
+                    }
                     process.Start();
                     // The name is recorded only after the launch succeeds. It is removed only when
                     // the process has exited and the local file still exists, so a failure between
