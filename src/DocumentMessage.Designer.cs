@@ -43,9 +43,9 @@ namespace MessageCenter
             // 
             this.btnOpen.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.btnOpen.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            this.btnOpen.Location = new System.Drawing.Point(168, 24);
+            this.btnOpen.Location = new System.Drawing.Point(178, 24);
             this.btnOpen.Name = "btnOpen";
-            this.btnOpen.Size = new System.Drawing.Size(44, 26);
+            this.btnOpen.Size = new System.Drawing.Size(40, 26);
             this.btnOpen.TabIndex = 2;
             this.btnOpen.Text = "打开";
             this.btnOpen.Click += new System.EventHandler(this.btnOpen_Click);
@@ -56,9 +56,9 @@ namespace MessageCenter
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.btnDelete.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.HotFlat;
-            this.btnDelete.Location = new System.Drawing.Point(216, 24);
+            this.btnDelete.Location = new System.Drawing.Point(220, 24);
             this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Size = new System.Drawing.Size(44, 26);
+            this.btnDelete.Size = new System.Drawing.Size(40, 26);
             this.btnDelete.TabIndex = 3;
             this.btnDelete.Text = "删除";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
