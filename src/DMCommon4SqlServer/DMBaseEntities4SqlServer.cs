@@ -30,15 +30,19 @@ namespace DMCommon4SqlServer
             using (var command = CreateCommand(commandText, parameters))
             using (var reader = command.ExecuteReader())
             {
+                var properties = new PropertyInfo[reader.FieldCount];
+                for (var i = 0; i < reader.FieldCount; i++)
+                {
+                    properties[i] = typeof(T).GetProperty(reader.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                }
                 while (reader.Read())
                 {
                     var item = new T();
                     for (var i = 0; i < reader.FieldCount; i++)
                     {
-                        var property = typeof(T).GetProperty(reader.GetName(i), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-                        if (property != null && !reader.IsDBNull(i))
+                        if (properties[i] != null && !reader.IsDBNull(i))
                         {
-                            property.SetValue(item, Convert.ChangeType(reader.GetValue(i), property.PropertyType), null);
+                            properties[i].SetValue(item, Convert.ChangeType(reader.GetValue(i), properties[i].PropertyType), null);
                         }
                     }
                     result.Add(item);
