@@ -576,14 +576,19 @@ namespace MessageCenter
                     {
                         process.StartInfo = new ProcessStartInfo("xdg-open", "\"" + localPath + "\"") { UseShellExecute = false };
                     }
-                    process.Start();
+                    // Start returns false when the shell hands the file to a program that is
+                    // already running: no process is started then, and there is none to wait for.
+                    var started = process.Start();
                     // The name is recorded only after the launch succeeds. It is removed only when
                     // the process has exited and the local file still exists, so a failure between
                     // these points leaves the name listed.
                     OpenedList.Add(documentName);
                     // This blocks the worker thread, not the UI thread, until the launched program
                     // closes. The local copy is deleted and the record updated only after that.
-                    process.WaitForExit();
+                    if (started)
+                    {
+                        process.WaitForExit();
+                    }
                     if (FileHelper.Exists(localPath))
                     {
                         OpenedList.Remove(documentName);
