@@ -485,10 +485,10 @@ namespace MessageCenter
         /// <param name="e"></param>
         private void msg_OpenClick(object sender, EventArgs e)
         {
-            // Dm is a form-level property that every open and delete click overwrites. The worker
-            // thread reads Dm when it runs, not when it is created.
+            // Dm is a form-level property that every open and delete click overwrites, so the
+            // worker thread is handed this click's message when it is started.
             Dm = sender as DocumentMessage;
-            var threadStart = new ThreadStart(OpenFile);
+            var threadStart = new ParameterizedThreadStart(OpenFile);
             var thread = new Thread(threadStart);
             if (Dm != null)
             {
@@ -496,17 +496,18 @@ namespace MessageCenter
                 // step.
                 Dm.NewTag = thread;
             }
-            thread.Start();
+            thread.Start(Dm);
         }
 
         /// <summary>
         /// 打开文件
         /// </summary>
-        private void OpenFile()
+        private void OpenFile(object message)
         {
-            // OpenFile takes its own Thread from Dm.NewTag. For that reason msg_OpenClick must
+            var dm = message as DocumentMessage;
+            // OpenFile takes its own Thread from dm.NewTag. For that reason msg_OpenClick must
             // store the thread in NewTag before calling Start.
-            var t = Dm.NewTag as Thread;
+            var t = dm.NewTag as Thread;
             MEnterprisePush push = null;
             MEnterpriseShare share = null;
             try
@@ -515,15 +516,15 @@ namespace MessageCenter
                 var ftpUser = ConfigurationManager.AppSettings["FtpUser"];
                 var ftpPwd = ConfigurationManager.AppSettings["FtpPwd"];
                 string documentName = null;
-                if (Dm.Tag is MEnterprisePush)//如果是推送
+                if (dm.Tag is MEnterprisePush)//如果是推送
                 {
-                    push = Dm.Tag as MEnterprisePush;
+                    push = dm.Tag as MEnterprisePush;
                     documentName = push.DocumentName;
                     destinationDirectory = ConfigurationManager.AppSettings["FtpUrl"] + UserExtension.EnterpriseID + "-" + push.DepartmentID + "-" + push.ProjectID + "/";
                 }
                 else
                 {
-                    share = Dm.Tag as MEnterpriseShare;
+                    share = dm.Tag as MEnterpriseShare;
                     if (share != null)
                     {
                         destinationDirectory = ConfigurationManager.AppSettings["FtpUrl"] + UserExtension.EnterpriseID + "-" + share.DepartmentID + "-" + share.ProjectID + "/";
