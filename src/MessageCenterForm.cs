@@ -140,9 +140,10 @@ namespace MessageCenter
             var push = MessageDisplayForm.InterFace(MessageDisplayType.Push, PushList);
             push.StartPosition = FormStartPosition.Manual;
             push.Location = GetPoint(push.Width);
-            // Each hover adds another StartClose handler and nothing removes it, so after several
-            // hovers one leave calls StartClose on every popup hovered so far, once per hover.
+            // Each hover adds the new popup's StartClose, and the popup takes it out again when it
+            // closes, so a leave reaches only the popups that are still open.
             _contacterFromClose += push.StartClose;
+            push.FormClosed += (o, args) => _contacterFromClose -= push.StartClose;
             push.Show();
             // Focus is taken back so this menu keeps receiving mouse events after the popup is
             // shown.
@@ -156,6 +157,7 @@ namespace MessageCenter
             push.StartPosition = FormStartPosition.Manual;
             push.Location = GetPoint(push.Width);
             _contacterFromClose += push.StartClose;
+            push.FormClosed += (o, args) => _contacterFromClose -= push.StartClose;
             push.Show();
             Focus();
         }
@@ -167,6 +169,7 @@ namespace MessageCenter
             push.StartPosition = FormStartPosition.Manual;
             push.Location = GetPoint(push.Width);
             _contacterFromClose += push.StartClose;
+            push.FormClosed += (o, args) => _contacterFromClose -= push.StartClose;
             push.Show();
             Focus();
         }
