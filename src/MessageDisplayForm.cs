@@ -607,8 +607,13 @@ namespace MessageCenter
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                // The abort of an already opened document is no error to show.
+                if (!(e is ThreadAbortException))
+                {
+                    XtraMessageBox.Show(e.Message);
+                }
                 if (t != null)
                 {
                     t.Abort();
