@@ -333,7 +333,7 @@ namespace MessageCenter
             title.Font = new Font(title.Font.FontFamily, 10f, FontStyle.Bold);
             title.MouseEnter += All_MouseEnter;
             title.MouseLeave += All_MouseLeave;
-            title.Font = new Font("宋体", 9F);
+            title.Font = new Font("宋体", 10F, FontStyle.Bold);
             c.Controls.Add(title);
             var content = new LabelControl
                                     {
@@ -345,7 +345,7 @@ namespace MessageCenter
 
             content.MouseEnter += All_MouseEnter;
             content.MouseLeave += All_MouseLeave;
-            title.Font = new Font("宋体", 9F);
+            content.Font = new Font("宋体", 9F);
             c.Controls.Add(content);
 
             var data = new LabelControl
@@ -358,7 +358,7 @@ namespace MessageCenter
             data.Left = 100;
             data.MouseEnter += All_MouseEnter;
             data.MouseLeave += All_MouseLeave;
-            title.Font = new Font("宋体", 9F);
+            data.Font = new Font("宋体", 9F);
             c.Controls.Add(data);
         }
 
