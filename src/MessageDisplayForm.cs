@@ -784,7 +784,11 @@ namespace MessageCenter
             {
                 _isPage = true;
                 _noticeReadIndex--;
-                xplRead.Controls.Clear();
+                // Disposing a control also removes it from the panel.
+                while (xplRead.Controls.Count > 0)
+                {
+                    xplRead.Controls[0].Dispose();
+                }
                 CreatNotice(xplRead, _noticeRead[_noticeReadIndex]);
                 lbNoticeRead.Text = _noticeReadIndex + 1 + "/" + _noticeRead.Count + "页";
             }
@@ -803,7 +807,10 @@ namespace MessageCenter
             {
                 _isPage = true;
                 _noticeReadIndex++;
-                xplRead.Controls.Clear();
+                while (xplRead.Controls.Count > 0)
+                {
+                    xplRead.Controls[0].Dispose();
+                }
                 CreatNotice(xplRead, _noticeRead[_noticeReadIndex]);
                 lbNoticeRead.Text = _noticeReadIndex + 1 + "/" + _noticeRead.Count + "页";
             }
@@ -821,7 +828,10 @@ namespace MessageCenter
             {
                 _isPage = true;
                 _noticeUnReadIndex--;
-                xplUnRead.Controls.Clear();
+                while (xplUnRead.Controls.Count > 0)
+                {
+                    xplUnRead.Controls[0].Dispose();
+                }
                 CreatNotice(xplUnRead, _noticeUnRead[_noticeUnReadIndex]);
                 lbNoticeUnRead.Text = _noticeUnReadIndex + 1 + "/" + _noticeUnRead.Count + "页";
             }
@@ -839,7 +849,10 @@ namespace MessageCenter
             {
                 _isPage = true;
                 _noticeUnReadIndex++;
-                xplUnRead.Controls.Clear();
+                while (xplUnRead.Controls.Count > 0)
+                {
+                    xplUnRead.Controls[0].Dispose();
+                }
                 CreatNotice(xplUnRead, _noticeUnRead[_noticeUnReadIndex]);
                 // _noticeIDList makes sure each unread notice is updated in the database only
                 // once, however often the user pages back to it.
