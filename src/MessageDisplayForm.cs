@@ -333,7 +333,7 @@ namespace MessageCenter
             title.Font = new Font(title.Font.FontFamily, 10f, FontStyle.Bold);
             title.MouseEnter += All_MouseEnter;
             title.MouseLeave += All_MouseLeave;
-            title.Font = new Font("宋体", 10F, FontStyle.Bold);
+            title.Font = new Font("宋体", title.Font.Size, title.Font.Style);
             c.Controls.Add(title);
             var content = new LabelControl
                                     {
