@@ -363,6 +363,18 @@ namespace MessageCenter
         }
 
         /// <summary>
+        /// 清空面板
+        /// </summary>
+        private static void ClearPanel(Control panel)
+        {
+            // Disposing a control also removes it from the panel, and frees its window handle.
+            while (panel.Controls.Count > 0)
+            {
+                panel.Controls[0].Dispose();
+            }
+        }
+
+        /// <summary>
         /// 格式化文字
         /// </summary>
         /// <param name="text"></param>
@@ -784,11 +796,7 @@ namespace MessageCenter
             {
                 _isPage = true;
                 _noticeReadIndex--;
-                // Disposing a control also removes it from the panel.
-                while (xplRead.Controls.Count > 0)
-                {
-                    xplRead.Controls[0].Dispose();
-                }
+                ClearPanel(xplRead);
                 CreatNotice(xplRead, _noticeRead[_noticeReadIndex]);
                 lbNoticeRead.Text = _noticeReadIndex + 1 + "/" + _noticeRead.Count + "页";
             }
@@ -807,10 +815,7 @@ namespace MessageCenter
             {
                 _isPage = true;
                 _noticeReadIndex++;
-                while (xplRead.Controls.Count > 0)
-                {
-                    xplRead.Controls[0].Dispose();
-                }
+                ClearPanel(xplRead);
                 CreatNotice(xplRead, _noticeRead[_noticeReadIndex]);
                 lbNoticeRead.Text = _noticeReadIndex + 1 + "/" + _noticeRead.Count + "页";
             }
@@ -828,10 +833,7 @@ namespace MessageCenter
             {
                 _isPage = true;
                 _noticeUnReadIndex--;
-                while (xplUnRead.Controls.Count > 0)
-                {
-                    xplUnRead.Controls[0].Dispose();
-                }
+                ClearPanel(xplUnRead);
                 CreatNotice(xplUnRead, _noticeUnRead[_noticeUnReadIndex]);
                 lbNoticeUnRead.Text = _noticeUnReadIndex + 1 + "/" + _noticeUnRead.Count + "页";
             }
@@ -849,10 +851,7 @@ namespace MessageCenter
             {
                 _isPage = true;
                 _noticeUnReadIndex++;
-                while (xplUnRead.Controls.Count > 0)
-                {
-                    xplUnRead.Controls[0].Dispose();
-                }
+                ClearPanel(xplUnRead);
                 CreatNotice(xplUnRead, _noticeUnRead[_noticeUnReadIndex]);
                 // _noticeIDList makes sure each unread notice is updated in the database only
                 // once, however often the user pages back to it.
