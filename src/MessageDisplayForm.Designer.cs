@@ -28,8 +28,8 @@ namespace MessageCenter
             this.xplUnRead = new DevExpress.XtraEditors.XtraScrollableControl();
             this.plUnRead = new DevExpress.XtraEditors.PanelControl();
             this.lbNoticeUnRead = new DevExpress.XtraEditors.LabelControl();
-            this.btnRightNuRead = new DevExpress.XtraEditors.SimpleButton();
-            this.btnLeftNuRead = new DevExpress.XtraEditors.SimpleButton();
+            this.btnRightUnRead = new DevExpress.XtraEditors.SimpleButton();
+            this.btnLeftUnRead = new DevExpress.XtraEditors.SimpleButton();
             this.timer1 = new System.Windows.Forms.Timer();
             this.timer2 = new System.Windows.Forms.Timer();
             this.timer3 = new System.Windows.Forms.Timer();
@@ -200,8 +200,8 @@ namespace MessageCenter
             this.plUnRead.Appearance.Options.UseFont = true;
             this.plUnRead.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             this.plUnRead.Controls.Add(this.lbNoticeUnRead);
-            this.plUnRead.Controls.Add(this.btnRightNuRead);
-            this.plUnRead.Controls.Add(this.btnLeftNuRead);
+            this.plUnRead.Controls.Add(this.btnRightUnRead);
+            this.plUnRead.Controls.Add(this.btnLeftUnRead);
             this.plUnRead.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.plUnRead.Location = new System.Drawing.Point(0, 200);
             this.plUnRead.Name = "plUnRead";
@@ -220,39 +220,39 @@ namespace MessageCenter
             this.lbNoticeUnRead.MouseEnter += new System.EventHandler(this.All_MouseEnter);
             this.lbNoticeUnRead.MouseLeave += new System.EventHandler(this.All_MouseLeave);
             // 
-            // btnRightNuRead
+            // btnRightUnRead
             // 
-            this.btnRightNuRead.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.btnRightNuRead.Appearance.Font = new System.Drawing.Font("宋体", 9F);
-            this.btnRightNuRead.Appearance.Options.UseBackColor = true;
-            this.btnRightNuRead.Appearance.Options.UseFont = true;
-            this.btnRightNuRead.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.btnRightNuRead.Image = global::MessageCenter.Properties.Resources.u21_normal;
-            this.btnRightNuRead.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleRight;
-            this.btnRightNuRead.Location = new System.Drawing.Point(218, 3);
-            this.btnRightNuRead.Name = "btnRightNuRead";
-            this.btnRightNuRead.Size = new System.Drawing.Size(25, 28);
-            this.btnRightNuRead.TabIndex = 2;
-            this.btnRightNuRead.Click += new System.EventHandler(this.btnRightNuRead_Click);
-            this.btnRightNuRead.MouseEnter += new System.EventHandler(this.All_MouseEnter);
-            this.btnRightNuRead.MouseLeave += new System.EventHandler(this.All_MouseLeave);
+            this.btnRightUnRead.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btnRightUnRead.Appearance.Font = new System.Drawing.Font("宋体", 9F);
+            this.btnRightUnRead.Appearance.Options.UseBackColor = true;
+            this.btnRightUnRead.Appearance.Options.UseFont = true;
+            this.btnRightUnRead.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.btnRightUnRead.Image = global::MessageCenter.Properties.Resources.u21_normal;
+            this.btnRightUnRead.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleRight;
+            this.btnRightUnRead.Location = new System.Drawing.Point(218, 3);
+            this.btnRightUnRead.Name = "btnRightUnRead";
+            this.btnRightUnRead.Size = new System.Drawing.Size(25, 28);
+            this.btnRightUnRead.TabIndex = 2;
+            this.btnRightUnRead.Click += new System.EventHandler(this.btnRightUnRead_Click);
+            this.btnRightUnRead.MouseEnter += new System.EventHandler(this.All_MouseEnter);
+            this.btnRightUnRead.MouseLeave += new System.EventHandler(this.All_MouseLeave);
             // 
-            // btnLeftNuRead
+            // btnLeftUnRead
             // 
-            this.btnLeftNuRead.Appearance.BackColor = System.Drawing.Color.Transparent;
-            this.btnLeftNuRead.Appearance.Font = new System.Drawing.Font("宋体", 9F);
-            this.btnLeftNuRead.Appearance.Options.UseBackColor = true;
-            this.btnLeftNuRead.Appearance.Options.UseFont = true;
-            this.btnLeftNuRead.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
-            this.btnLeftNuRead.Image = global::MessageCenter.Properties.Resources.u23_normal;
-            this.btnLeftNuRead.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-            this.btnLeftNuRead.Location = new System.Drawing.Point(189, 3);
-            this.btnLeftNuRead.Name = "btnLeftNuRead";
-            this.btnLeftNuRead.Size = new System.Drawing.Size(25, 28);
-            this.btnLeftNuRead.TabIndex = 1;
-            this.btnLeftNuRead.Click += new System.EventHandler(this.btnLeftNuRead_Click);
-            this.btnLeftNuRead.MouseEnter += new System.EventHandler(this.All_MouseEnter);
-            this.btnLeftNuRead.MouseLeave += new System.EventHandler(this.All_MouseLeave);
+            this.btnLeftUnRead.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btnLeftUnRead.Appearance.Font = new System.Drawing.Font("宋体", 9F);
+            this.btnLeftUnRead.Appearance.Options.UseBackColor = true;
+            this.btnLeftUnRead.Appearance.Options.UseFont = true;
+            this.btnLeftUnRead.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
+            this.btnLeftUnRead.Image = global::MessageCenter.Properties.Resources.u23_normal;
+            this.btnLeftUnRead.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+            this.btnLeftUnRead.Location = new System.Drawing.Point(189, 3);
+            this.btnLeftUnRead.Name = "btnLeftUnRead";
+            this.btnLeftUnRead.Size = new System.Drawing.Size(25, 28);
+            this.btnLeftUnRead.TabIndex = 1;
+            this.btnLeftUnRead.Click += new System.EventHandler(this.btnLeftUnRead_Click);
+            this.btnLeftUnRead.MouseEnter += new System.EventHandler(this.All_MouseEnter);
+            this.btnLeftUnRead.MouseLeave += new System.EventHandler(this.All_MouseLeave);
             // 
             // timer1
             // 
@@ -306,8 +306,8 @@ namespace MessageCenter
         private DevExpress.XtraEditors.SimpleButton btnRightRead;
         private DevExpress.XtraEditors.SimpleButton btnLeftRead;
         private DevExpress.XtraEditors.PanelControl plUnRead;
-        private DevExpress.XtraEditors.SimpleButton btnRightNuRead;
-        private DevExpress.XtraEditors.SimpleButton btnLeftNuRead;
+        private DevExpress.XtraEditors.SimpleButton btnRightUnRead;
+        private DevExpress.XtraEditors.SimpleButton btnLeftUnRead;
         private System.Windows.Forms.Timer timer1;
         private System.Windows.Forms.Timer timer2;
         private System.Windows.Forms.Timer timer3;

@@ -827,7 +827,7 @@ namespace MessageCenter
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnLeftNuRead_Click(object sender, EventArgs e)
+        private void btnLeftUnRead_Click(object sender, EventArgs e)
         {
             if (_noticeUnRead.Count > 0 && !_isPage && _noticeUnReadIndex != 0)
             {
@@ -845,7 +845,7 @@ namespace MessageCenter
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnRightNuRead_Click(object sender, EventArgs e)
+        private void btnRightUnRead_Click(object sender, EventArgs e)
         {
             if (_noticeUnRead.Count > 0 && !_isPage && _noticeUnReadIndex != _noticeUnRead.Count - 1)
             {

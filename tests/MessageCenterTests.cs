@@ -128,13 +128,13 @@ namespace MessageCenterTests
             Find<XtraTabControl>(popup, "tab").SelectedTabPage = Find<XtraTabPage>(popup, "tabUnRead");
             Assert.Equal(0, Status("Notice", first));
 
-            Raise(Find<Control>(popup, "btnRightNuRead"), "OnClick");
+            Raise(Find<Control>(popup, "btnRightUnRead"), "OnClick");
             Assert.Equal(new[] { "second", "2/2页" }, Page(popup, "xplUnRead", "lbNoticeUnRead"));
             Assert.Equal(0, Status("Notice", second));
 
             Sql("update EnterpriseNoticeUser set IsDownload = 1 where EnterpriseNoticeUserId = {0}", second);
-            Raise(Find<Control>(popup, "btnLeftNuRead"), "OnClick");
-            Raise(Find<Control>(popup, "btnRightNuRead"), "OnClick");
+            Raise(Find<Control>(popup, "btnLeftUnRead"), "OnClick");
+            Raise(Find<Control>(popup, "btnRightUnRead"), "OnClick");
             Assert.Equal(1, Status("Notice", second));
         }
 
