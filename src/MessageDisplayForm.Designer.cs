@@ -30,9 +30,9 @@ namespace MessageCenter
             this.lbNoticeUnRead = new DevExpress.XtraEditors.LabelControl();
             this.btnRightUnRead = new DevExpress.XtraEditors.SimpleButton();
             this.btnLeftUnRead = new DevExpress.XtraEditors.SimpleButton();
-            this.timer1 = new System.Windows.Forms.Timer();
-            this.timer2 = new System.Windows.Forms.Timer();
-            this.timer3 = new System.Windows.Forms.Timer();
+            this.timerFadeOut = new System.Windows.Forms.Timer();
+            this.timerFadeIn = new System.Windows.Forms.Timer();
+            this.timerCloseDelay = new System.Windows.Forms.Timer();
             ((System.ComponentModel.ISupportInitialize)(this.tab)).BeginInit();
             this.tab.SuspendLayout();
             this.tabNew.SuspendLayout();
@@ -254,20 +254,20 @@ namespace MessageCenter
             this.btnLeftUnRead.MouseEnter += new System.EventHandler(this.All_MouseEnter);
             this.btnLeftUnRead.MouseLeave += new System.EventHandler(this.All_MouseLeave);
             // 
-            // timer1
+            // timerFadeOut
             // 
-            this.timer1.Interval = 20;
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerFadeOut.Interval = 20;
+            this.timerFadeOut.Tick += new System.EventHandler(this.timerFadeOut_Tick);
             // 
-            // timer2
+            // timerFadeIn
             // 
-            this.timer2.Interval = 20;
-            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            this.timerFadeIn.Interval = 20;
+            this.timerFadeIn.Tick += new System.EventHandler(this.timerFadeIn_Tick);
             // 
-            // timer3
+            // timerCloseDelay
             // 
-            this.timer3.Interval = 400;
-            this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
+            this.timerCloseDelay.Interval = 400;
+            this.timerCloseDelay.Tick += new System.EventHandler(this.timerCloseDelay_Tick);
             // 
             // MessageDisplayForm
             // 
@@ -308,9 +308,9 @@ namespace MessageCenter
         private DevExpress.XtraEditors.PanelControl plUnRead;
         private DevExpress.XtraEditors.SimpleButton btnRightUnRead;
         private DevExpress.XtraEditors.SimpleButton btnLeftUnRead;
-        private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.Timer timer2;
-        private System.Windows.Forms.Timer timer3;
+        private System.Windows.Forms.Timer timerFadeOut;
+        private System.Windows.Forms.Timer timerFadeIn;
+        private System.Windows.Forms.Timer timerCloseDelay;
         private DevExpress.XtraEditors.XtraScrollableControl xplNew;
         private DevExpress.XtraEditors.XtraScrollableControl xplRead;
         private DevExpress.XtraEditors.XtraScrollableControl xplUnRead;

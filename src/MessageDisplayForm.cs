@@ -677,7 +677,7 @@ namespace MessageCenter
         public void StartClose()
         {
             // This gives callers the same delayed close as moving the mouse off the form.
-            timer3.Enabled = true;
+            timerCloseDelay.Enabled = true;
         }
 
         /// <summary>
@@ -685,10 +685,10 @@ namespace MessageCenter
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerFadeOut_Tick(object sender, EventArgs e)
         {
-            // timer1 ticks every 20 ms and lowers opacity by 0.1, so the fade-out takes about 10
-            // ticks, roughly 200 ms, before Close.
+            // timerFadeOut ticks every 20 ms and lowers opacity by 0.1, so the fade-out takes about
+            // 10 ticks, roughly 200 ms, before Close.
             if (Opacity > 0)
             {
                 Opacity -= 0.1;
@@ -705,10 +705,10 @@ namespace MessageCenter
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void timer2_Tick(object sender, EventArgs e)
+        private void timerFadeIn_Tick(object sender, EventArgs e)
         {
-            // The fade-in mirrors the fade-out: about 10 ticks at 20 ms each. timer2 stops itself
-            // when opacity reaches 1.
+            // The fade-in mirrors the fade-out: about 10 ticks at 20 ms each. timerFadeIn stops
+            // itself when opacity reaches 1.
             if (Opacity < 1)
             {
                 try
@@ -723,7 +723,7 @@ namespace MessageCenter
             }
             else
             {
-                timer2.Enabled = false;
+                timerFadeIn.Enabled = false;
             }
         }
 
@@ -736,11 +736,11 @@ namespace MessageCenter
         {
             Opacity = 0;
             // Load reads the static type and list, so InterFace must have set them before the form
-            // is shown. Opacity starts at 0 so that timer2 can fade the form in.
+            // is shown. Opacity starts at 0 so that timerFadeIn can fade the form in.
             SetPanelStatus();
             LoadMessage();
-            timer2.Enabled = true;
-            timer1.Enabled = false;
+            timerFadeIn.Enabled = true;
+            timerFadeOut.Enabled = false;
         }
 
         /// <summary>
@@ -748,14 +748,15 @@ namespace MessageCenter
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void timer3_Tick(object sender, EventArgs e)
+        private void timerCloseDelay_Tick(object sender, EventArgs e)
         {
 
             // This fires 400 ms after the mouse leaves. The fade-out starts and any fade-in still
-            // running is stopped. Because timer3 disables itself, it fires only once per leave.
-            timer1.Enabled = true;
-            timer2.Enabled = false;
-            timer3.Enabled = false;
+            // running is stopped. Because timerCloseDelay disables itself, it fires only once per
+            // leave.
+            timerFadeOut.Enabled = true;
+            timerFadeIn.Enabled = false;
+            timerCloseDelay.Enabled = false;
         }
 
         /// <summary>
@@ -768,7 +769,7 @@ namespace MessageCenter
             // Every control, including message and notice labels created at run time, is wired to
             // this handler. Moving between controls therefore cancels a pending close before it
             // can fire.
-            timer3.Enabled = false;
+            timerCloseDelay.Enabled = false;
         }
 
         /// <summary>
@@ -780,7 +781,7 @@ namespace MessageCenter
         {
             // Leaving any control restarts the 400 ms countdown. If the mouse enters another
             // control within that time, the countdown is cancelled.
-            timer3.Enabled = true;
+            timerCloseDelay.Enabled = true;
         }
 
         /// <summary>
