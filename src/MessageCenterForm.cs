@@ -16,7 +16,7 @@ namespace MessageCenter
         private delegate void CloseForm();//鼠标离开时关闭窗体
         private static MessageCenterForm _interFace;
         readonly EnterpriseUserExtension _userExtension;
-        private CloseForm _contacterFromClose;
+        private CloseForm _closePopups;
 
         public MessageCenterForm()
         {
@@ -142,8 +142,8 @@ namespace MessageCenter
             push.Location = GetPoint(push.Width);
             // Each hover adds the new popup's StartClose, and the popup takes it out again when it
             // closes, so a leave reaches only the popups that are still open.
-            _contacterFromClose += push.StartClose;
-            push.FormClosed += (o, args) => _contacterFromClose -= push.StartClose;
+            _closePopups += push.StartClose;
+            push.FormClosed += (o, args) => _closePopups -= push.StartClose;
             push.Show();
             // Focus is taken back so this menu keeps receiving mouse events after the popup is
             // shown.
@@ -153,31 +153,31 @@ namespace MessageCenter
         private void btnShare_MouseHover(object sender, EventArgs e)
         {
             LoadData(2);
-            var push = MessageDisplayForm.InterFace(MessageDisplayType.Share, ShareList);
-            push.StartPosition = FormStartPosition.Manual;
-            push.Location = GetPoint(push.Width);
-            _contacterFromClose += push.StartClose;
-            push.FormClosed += (o, args) => _contacterFromClose -= push.StartClose;
-            push.Show();
+            var share = MessageDisplayForm.InterFace(MessageDisplayType.Share, ShareList);
+            share.StartPosition = FormStartPosition.Manual;
+            share.Location = GetPoint(share.Width);
+            _closePopups += share.StartClose;
+            share.FormClosed += (o, args) => _closePopups -= share.StartClose;
+            share.Show();
             Focus();
         }
 
         private void btnNotice_MouseHover(object sender, EventArgs e)
         {
             LoadData(3);
-            var push = MessageDisplayForm.InterFace(MessageDisplayType.Notic, NoticList);
-            push.StartPosition = FormStartPosition.Manual;
-            push.Location = GetPoint(push.Width);
-            _contacterFromClose += push.StartClose;
-            push.FormClosed += (o, args) => _contacterFromClose -= push.StartClose;
-            push.Show();
+            var notice = MessageDisplayForm.InterFace(MessageDisplayType.Notic, NoticList);
+            notice.StartPosition = FormStartPosition.Manual;
+            notice.Location = GetPoint(notice.Width);
+            _closePopups += notice.StartClose;
+            notice.FormClosed += (o, args) => _closePopups -= notice.StartClose;
+            notice.Show();
             Focus();
         }
 
         private void btn_Leave(object sender, EventArgs e)
         {
-            if (_contacterFromClose != null)
-                _contacterFromClose();
+            if (_closePopups != null)
+                _closePopups();
         }
 
         private void MessageCenterForm_Load(object sender, EventArgs e)
