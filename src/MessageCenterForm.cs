@@ -79,13 +79,13 @@ namespace MessageCenter
         /// <summary>
         /// 加载数据
         /// </summary>
-        void LoadData(int type)
+        void LoadData(MessageDisplayType type)
         {
             using (var db = new DMBaseEntities4SqlServer(DocumentManagerCommon.Common.GetMD5Decrypt()))
             {
                 switch (type)
                 {
-                    case 1://推送
+                    case MessageDisplayType.Push://推送
                         string sqlpush = "select a.EnterprisePushId,a.EnterpriseID,a.DocumentID,a.StartDate,a.EndDate,a.ReadTimes,a.MachineCode,a.CreateDate,c.DocName as DocumentName, b.IsDownload ,b.EnterprisePushUserId,c.DepartmentID,cast(d.ProjectID  as varchar) AS ProjectID from EnterprisePush a left join EnterprisePushUser b on a.EnterprisePushId=b.EnterprisePushId ";
                         sqlpush += "left join EnterpriseDocuments c on c.DocumentID=a.DocumentID left join EnterpriseDocumentProjectMapping d on c.DocumentID=d.DocumentID ";
                         // The filter on b makes the left join act like an inner join: only pushes
@@ -98,13 +98,13 @@ namespace MessageCenter
                         // defaults.
                         PushList = db.ExecuteStoreQuery<MEnterprisePush>(sqlpush, _userExtension.UserExtesionID).ToList();
                         break;
-                    case 2://共享
+                    case MessageDisplayType.Share://共享
                         string sqlshare = "select a.EnterpriseShareId,a.EnterpriseID,a.DocumentID,a.StartDate,a.EndDate,a.ReadTimes,a.MachineCode,a.CreateDate,c.DocName as DocumentName, b.IsDownload ,b.EnterpriseShareUserId,c.DepartmentID,cast(d.ProjectID  as varchar) AS ProjectID from EnterpriseShare a left join EnterpriseShareUser b on a.EnterpriseShareId=b.EnterpriseShareId ";
                         sqlshare += "left join EnterpriseDocuments c on c.DocumentID=a.DocumentID left join EnterpriseDocumentProjectMapping d on c.DocumentID=d.DocumentID ";
                         sqlshare += "where b.UserExtesionID={0} and b.IsDownload<>3  order by a.StartDate asc";
                         ShareList = db.ExecuteStoreQuery<MEnterpriseShare>(sqlshare, _userExtension.UserExtesionID).ToList();
                         break;
-                    case 3://公告
+                    case MessageDisplayType.Notic://公告
                         // Unlike push and share, notices are not filtered on IsDownload, so every
                         // notice linked to the user is returned.
                         var sqlnotic = "select  a.*,b.EnterpriseNoticeUserId ,b.IsDownload from EnterpriseNotice a left join EnterpriseNoticeUser b on a.NoticeID=b.NoticeID  where b.UserExtesionID= {0}";
@@ -136,7 +136,7 @@ namespace MessageCenter
 
         private void btnPush_MouseHover(object sender, EventArgs e)
         {
-            LoadData(1);
+            LoadData(MessageDisplayType.Push);
             var push = MessageDisplayForm.InterFace(MessageDisplayType.Push, PushList);
             push.StartPosition = FormStartPosition.Manual;
             push.Location = GetPoint(push.Width);
@@ -152,7 +152,7 @@ namespace MessageCenter
 
         private void btnShare_MouseHover(object sender, EventArgs e)
         {
-            LoadData(2);
+            LoadData(MessageDisplayType.Share);
             var share = MessageDisplayForm.InterFace(MessageDisplayType.Share, ShareList);
             share.StartPosition = FormStartPosition.Manual;
             share.Location = GetPoint(share.Width);
@@ -164,7 +164,7 @@ namespace MessageCenter
 
         private void btnNotice_MouseHover(object sender, EventArgs e)
         {
-            LoadData(3);
+            LoadData(MessageDisplayType.Notic);
             var notice = MessageDisplayForm.InterFace(MessageDisplayType.Notic, NoticList);
             notice.StartPosition = FormStartPosition.Manual;
             notice.Location = GetPoint(notice.Width);
