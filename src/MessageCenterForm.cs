@@ -120,12 +120,11 @@ namespace MessageCenter
 
         Point GetPoint(int width)
         {
-            var n = Location;
             // Adding both widths plus a 3-pixel gap tests whether the popup would run past the
             // virtual screen's right edge. For example, at X=1600, menu width 206, popup 300:
             // 1600+206+300+3=2109, which exceeds 1920, so the popup goes at 1600-300-3=1297, on
             // the left side.
-            if (n.X + Width + width + 3 > SystemInformation.VirtualScreen.Width)
+            if (Location.X + Width + width + 3 > SystemInformation.VirtualScreen.Width)
                 return new Point(Location.X - width - 3, Location.Y);
             return new Point(Location.X + Width + 3, Location.Y);
         }

@@ -97,7 +97,6 @@ namespace MessageCenter
             // There is one shared instance. Each call replaces the stored form and overwrites the
             // static type and list, and any form that is still open also reads these static
             // values.
-            _interFace = null;
             _interFace = new MessageDisplayForm();
             MessageDisplayType = type;
             List = list;
@@ -395,7 +394,7 @@ namespace MessageCenter
                     c = 0;
                 }
                 result += t;
-                c += (System.Text.Encoding.Default.GetByteCount(new[] { t }));
+                c += System.Text.Encoding.Default.GetByteCount(new[] { t });
             }
             return result;
         }
@@ -500,8 +499,7 @@ namespace MessageCenter
             // Dm is a form-level property that every open and delete click overwrites, so the
             // worker thread is handed this click's message when it is started.
             Dm = sender as DocumentMessage;
-            var threadStart = new ParameterizedThreadStart(OpenFile);
-            var thread = new Thread(threadStart);
+            var thread = new Thread(OpenFile);
             if (Dm != null)
             {
                 // This must happen before thread.Start, because OpenFile reads NewTag as its first
@@ -564,9 +562,9 @@ namespace MessageCenter
                     {
                         return;
                     }
-                    if (!Directory.Exists(Application.StartupPath + "/AllFile"))
+                    if (!Directory.Exists(localDirectory))
                     {
-                        Directory.CreateDirectory(Application.StartupPath + "/AllFile");
+                        Directory.CreateDirectory(localDirectory);
                     }
                     FtpHelper.Download(destinationDirectory, ftpUser, ftpPwd, localPath, documentName);
                     var process = new Process
